@@ -5,7 +5,7 @@ using EpicLoot;
 
 typeof(ZenviNo.ZenviNo).GetMethod("Awake", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(new ZenviNo.ZenviNo(), null);
 Inventory inventory = new();
-ItemDrop.ItemData.SharedData shared = new();
+ItemDrop.ItemData.SharedData shared = new() { m_useDurability = true };
 for (int i = 0; i < args.Length; i++)
 {
     ItemDrop.ItemData item = new() { m_shared = shared };

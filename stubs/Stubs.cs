@@ -76,11 +76,8 @@ public class ItemDrop
 
 public class Inventory
 {
-    private readonly List<ItemDrop.ItemData> m_inventory = new();
-
     public bool AddItem(ItemDrop.ItemData item, int amount, int x, int y)
     {
-        this.m_inventory.Add(item);
         return true;
     }
 }

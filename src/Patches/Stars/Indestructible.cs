@@ -31,7 +31,7 @@ namespace EpicLoot
                 List<MagicItemEffect> indestructibleEffects = new () {};
                 
                 item.m_shared = Clone(item.m_shared);
-                item.m_shared.m_useDurability = true;
+                item.m_shared.m_useDurability = false;
                 MagicItemEffect indestructibleEffect = new (MagicEffectType.Indestructible, (float) 0);
                 indestructibleEffects.Remove(indestructibleEffect);
                 return true;
