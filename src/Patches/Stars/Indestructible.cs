@@ -32,8 +32,7 @@ namespace EpicLoot
                 
                 item.m_shared = Clone(item.m_shared);
                 item.m_shared.m_useDurability = false;
-                MagicItemEffect indestructibleEffect = new (MagicEffectType.Indestructible, (float) 0);
-                indestructibleEffects.Remove(indestructibleEffect);
+                indestructibleEffects.Remove(new (MagicEffectType.Indestructible, 0));
                 return true;
             }
             return false;
