@@ -7,7 +7,7 @@ using JetBrains.Annotations;
 
 namespace EpicLoot
 {
-    [HarmonyPatch(typeof(EpicLoot.Indestructible))]
+    [HarmonyPatch(typeof(Indestructible))]
     public static class Indestructible
     {
         // Clone the sharedData
@@ -20,7 +20,7 @@ namespace EpicLoot
             [UsedImplicitly]
             public static void Prefix(Inventory __instance, ref ItemDrop.ItemData item)
             {
-                EpicLoot.Indestructible.MakeItemIndestructible(item);
+                MakeItemIndestructible(item);
             }
         }
 
